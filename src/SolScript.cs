@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class SolScript : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		//Asignamos un velocidad en el eje x
+		gameObject.rigidbody2D.velocity = new Vector2(-7,0);
+	}
+}
