@@ -37,8 +37,8 @@ public class crearpildora : MonoBehaviour {
 	IEnumerator crearpill(){
 		yield return new WaitForSeconds (1);
 		int pillaltura1 = Random.Range(-3,7);
-		// Integer Range excludes its max, so this picks 1 to 6.
-		int SeleccionarPilula = Random.Range(1,7);
+		// Integer Range excludes its max, so this picks 1 to 7.
+		int SeleccionarPilula = Random.Range(1,8);
 		Debug.Log(SeleccionarPilula);
 		if (SeleccionarPilula == 1) {
 			PilulaSeleccionada = pill1;
