@@ -61,10 +61,7 @@ namespace UnityEngine {
 	}
 
 	public class AudioSource : Component {
-		public bool isPlaying;
-
 		public void Play () {
-			isPlaying = true;
 		}
 	}
 
