@@ -18,9 +18,11 @@ public static class Program {
 		string linea, visto = null;
 		// The game quits once Escape is let go, as the ad plug-in shows its exit ad then.
 		while (!(Application.quitCalled && teclas.Length == 0) && (linea = Console.ReadLine ()) != null) {
-			teclas = linea == "hit" ? new KeyCode[0] : Array.ConvertAll (linea.Split (' ', StringSplitOptions.RemoveEmptyEntries), Enum.Parse<KeyCode>);
+			teclas = new KeyCode[0];
 			if (linea == "hit")
 				txori.gameObject.SendMessage ("OnTriggerEnter2D", null);
+			else
+				teclas = Array.ConvertAll (linea.Split (' ', StringSplitOptions.RemoveEmptyEntries), Enum.Parse<KeyCode>);
 			Engine.Frame (1 / 60f, teclas);
 			string ahora = string.Format ("y {0:0.0} | score {1} | {2} | {3} | {4}", txori.transform.position.y,
 			                              txori.crono.text, txori.play.text, txori.replay.text, txori.highScoreText.text);
