@@ -49,18 +49,24 @@ public class Spline : MonoBehaviour {
 	/// </summary>
 	public float GetClosestPointParam (Vector3 point, int iterations) {
 		int muestras = 10 * (nodes.Length - 1);
-		float mejor = 0, paso = 1f / muestras;
+		float mejor = 0, distancia = (GetPositionOnSpline (0) - point).magnitude, paso = 1f / muestras;
+		// Keeps t when its point is nearer than the best so far.
+		void Probar (float t) {
+			float d = (GetPositionOnSpline (t) - point).magnitude;
+			if (d < distancia) {
+				distancia = d;
+				mejor = t;
+			}
+		}
 		for (int k = 1; k <= muestras; k++)
-			mejor = MasCerca (point, k * paso, mejor);
+			Probar (k * paso);
 		for (int k = 0; k < iterations; k++) {
 			paso /= 2;
-			mejor = MasCerca (point, Math.Min (mejor + paso, 1), MasCerca (point, Math.Max (mejor - paso, 0), mejor));
+			float centro = mejor;
+			Probar (Math.Max (centro - paso, 0));
+			Probar (Math.Min (centro + paso, 1));
 		}
 		return mejor;
-	}
-
-	float MasCerca (Vector3 point, float t, float mejor) {
-		return (GetPositionOnSpline (t) - point).magnitude < (GetPositionOnSpline (mejor) - point).magnitude ? t : mejor;
 	}
 
 	/// <summary>
