@@ -99,11 +99,13 @@ public class TxoriScript : MonoBehaviour {
 		if (Input.GetKey (KeyCode.A) || Input.touchCount > 0) 
 		{
 			play.text=(string.Empty);
-			Time.timeScale=1;
+			if (lose == 0)
+				Time.timeScale=1;
 			spriteRenderer.sprite= pedos;
 			
-			// After a game over, the next touch reloads the scene, which restarts the run.
-			if (lose>0)
+			// After a game over, the next new touch reloads the scene, which restarts the run; one still
+			// held from the run leaves the game-over screen up.
+			if (lose>0 && (Input.GetKeyDown (KeyCode.A) || Input.touchCount > 0 && Input.GetTouch (0).phase == TouchPhase.Began))
 			{
 				Application.LoadLevel("5");
 
@@ -113,7 +115,8 @@ public class TxoriScript : MonoBehaviour {
 
 			//al pulsar la tecla A la velocidad en el eje Y pasa a 15
 			rigidbody2D.velocity = new Vector2 (0,15);
-			txorisound.Play();
+			if (!txorisound.isPlaying)
+				txorisound.Play();
 			
 			posicionXfingertap = 0;
 			posicionYfingertap = anchodepantalla/1.3F;

@@ -54,6 +54,32 @@ public class TxoriTests : Escena {
 	}
 
 	[Fact]
+	public void AHeldTouchPlaysTheSoundThroughAndLeavesTheGameOverScreenUpUntilANewTouch () {
+		Program.Nivel5 ();
+		Engine.Frame (0.1f);
+		Input.touchCount = 1;
+		Engine.Frame (0.1f);
+		Engine.Frame (0.1f);
+		Assert.True (txori.txorisound.time > 0);
+
+		for (int i = 0; i < 20 && txori.replay.text == null; i++)
+			Engine.Frame (0.1f);
+		float y = txori.transform.position.y;
+		Engine.Frame (0.1f);
+		Engine.Frame (0.1f);
+		Assert.Equal ("Tap to fly again", txori.replay.text);
+		Assert.Equal (0, Time.timeScale);
+		Assert.Equal (y, txori.transform.position.y);
+
+		TxoriScript anterior = txori;
+		Input.touchCount = 0;
+		Engine.Frame (0.1f);
+		Input.touchCount = 1;
+		Engine.Frame (0.1f);
+		Assert.NotSame (anterior, txori);
+	}
+
+	[Fact]
 	public void EveryFifthGameOverShowsAnAd () {
 		Program.Nivel5 ();
 		Engine.Frame (0.1f);

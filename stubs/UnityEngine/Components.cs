@@ -61,7 +61,16 @@ namespace UnityEngine {
 	}
 
 	public class AudioSource : Component {
+		/// <summary>
+		/// Nothing is heard: a clip lasts half a second of the host's frames from its last Play.
+		/// </summary>
+		float inicio = float.NegativeInfinity;
+
+		public float time { get { return Time.realtimeSinceStartup - inicio; } }
+		public bool isPlaying { get { return time < 0.5f; } }
+
 		public void Play () {
+			inicio = Time.realtimeSinceStartup;
 		}
 	}
 

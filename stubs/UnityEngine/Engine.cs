@@ -20,12 +20,17 @@ namespace UnityEngine {
 		/// Scaled time since the host started.
 		/// </summary>
 		public static float time;
+		/// <summary>
+		/// Unscaled time since the host started.
+		/// </summary>
+		public static float realtimeSinceStartup;
 	}
 
 	public static class Input {
 		internal static HashSet<KeyCode> pulsadas = new HashSet<KeyCode> ();
 		internal static HashSet<KeyCode> anteriores = new HashSet<KeyCode> ();
 		public static int touchCount;
+		internal static int toquesAnteriores;
 
 		public static bool GetKey (KeyCode key) {
 			return pulsadas.Contains (key);
@@ -38,6 +43,19 @@ namespace UnityEngine {
 		public static bool GetKeyUp (KeyCode key) {
 			return anteriores.Contains (key) && !pulsadas.Contains (key);
 		}
+
+		/// <summary>
+		/// A touch began in this frame when none was held in the one before.
+		/// </summary>
+		public static Touch GetTouch (int index) {
+			return new Touch { phase = toquesAnteriores == 0 ? TouchPhase.Began : TouchPhase.Stationary };
+		}
+	}
+
+	public enum TouchPhase { Began, Stationary }
+
+	public struct Touch {
+		public TouchPhase phase;
 	}
 
 	public static class Application {
@@ -91,6 +109,7 @@ namespace UnityEngine {
 			Input.pulsadas = new HashSet<KeyCode> (held);
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
+			Time.realtimeSinceStartup += seconds;
 			foreach (Component c in Componentes ()) {
 				if (!c.started) {
 					c.started = true;
@@ -115,6 +134,7 @@ namespace UnityEngine {
 				Vaciar ();
 				levels [nivel] ();
 			}
+			Input.toquesAnteriores = Input.touchCount;
 		}
 
 		/// <summary>
@@ -124,7 +144,7 @@ namespace UnityEngine {
 			Vaciar ();
 			levels.Clear ();
 			Input.pulsadas.Clear ();
-			Input.touchCount = 0;
+			Input.touchCount = Input.toquesAnteriores = 0;
 			Time.timeScale = 1;
 			Application.quitCalled = false;
 		}
