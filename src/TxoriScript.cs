@@ -6,12 +6,8 @@ public class TxoriScript : MonoBehaviour {
 
 	public Vector2 velocidad = new Vector2 (30,30);
 	public int cronometro;
-	/// <summary>
-	/// Despite the names, this holds the screen height in pixels and the next field holds the
-	/// width.
-	/// </summary>
-	int anchodepantalla = Screen.height;
-	int largodepantalla = (int)Screen.width;
+	int altodepantalla = Screen.height;
+	int anchodepantalla = (int)Screen.width;
 	private int lose;
 	public GUIText crono;
 	public GUIText replay;
@@ -62,13 +58,13 @@ public class TxoriScript : MonoBehaviour {
 
 		//posicion layout
 		float posicionXcrono = 0;
-		float posicionYcrono = anchodepantalla/1.3F;
+		float posicionYcrono = altodepantalla/1.3F;
 		
 		posicionXfondoHighScore = 0;
-		posicionYfondoHighScore = anchodepantalla/1.3F;
+		posicionYfondoHighScore = altodepantalla/1.3F;
 		
-		ScaleHeight=anchodepantalla/4;
-		ScaleWidth=largodepantalla/5;
+		ScaleHeight=altodepantalla/4;
+		ScaleWidth=anchodepantalla/5;
 
 		posicionXfingertap = -(Screen.width)/4;
 		posicionYfingertap = -(Screen.height)/3;
@@ -78,7 +74,7 @@ public class TxoriScript : MonoBehaviour {
 		
 		//layoutinlazion
 		crono.pixelOffset = new Vector2 (posicionXcrono, posicionYcrono);
-		crono.fontSize = largodepantalla/15;
+		crono.fontSize = anchodepantalla/15;
 		lose = 0; //iniciamos el perder como 0
 		// Freezes physics and the score counter until the first tap sets the scale back to 1.
 		Time.timeScale = 0;
@@ -119,7 +115,7 @@ public class TxoriScript : MonoBehaviour {
 				txorisound.Play();
 			
 			posicionXfingertap = 0;
-			posicionYfingertap = anchodepantalla/1.3F;
+			posicionYfingertap = altodepantalla/1.3F;
 			fingertap.pixelInset = new Rect (posicionXfingertap, posicionYfingertap, ScaleHeight, ScaleWidth);
 		}
 		
@@ -135,7 +131,7 @@ public class TxoriScript : MonoBehaviour {
 		crono.text = cronometro.ToString();
 		
 		// Bounds use integer division: a height of 1080 pixels gives plus or minus 12 world units.
-		if(lose == 0 && (gameObject.transform.position.y<-(anchodepantalla/90)|| gameObject.transform.position.y >anchodepantalla/90))
+		if(lose == 0 && (gameObject.transform.position.y<-(altodepantalla/90)|| gameObject.transform.position.y >altodepantalla/90))
 			{
 				gameover();
 					
@@ -155,7 +151,7 @@ public class TxoriScript : MonoBehaviour {
 	
 	void insertcoin(){
 		play.pixelOffset= new Vector2 (posicionXPlay,posicionYPlay);
-		play.fontSize=largodepantalla/18;
+		play.fontSize=anchodepantalla/18;
 		play.text="Tap to Fly";
 		}
 	
@@ -178,7 +174,7 @@ public class TxoriScript : MonoBehaviour {
 		posicionXReplay = -(Screen.width)/40;
 		posicionYReplay = -(Screen.height)/3;
 		replay.pixelOffset = new Vector2 (posicionXReplay, posicionYReplay);
-		replay.fontSize = largodepantalla / 15;
+		replay.fontSize = anchodepantalla / 15;
 		
 		posicionXcrono = Screen.width/7;
 		posicionYcrono = Screen.height/3;
@@ -186,7 +182,7 @@ public class TxoriScript : MonoBehaviour {
 		posicionXhighScoreText = -(Screen.width)/20;
 		posicionYhighScoreText = Screen.height/230;
 		highScoreText.pixelOffset = new Vector2 (posicionXhighScoreText, posicionYhighScoreText);
-		highScoreText.fontSize = largodepantalla/20;
+		highScoreText.fontSize = anchodepantalla/20;
 		
 		posicionXfondoHighScore = -(Screen.width/2);
 		posicionYfondoHighScore = -(Screen.height/2);
@@ -196,10 +192,10 @@ public class TxoriScript : MonoBehaviour {
 		fondoHighScore.pixelInset = new Rect (posicionXfondoHighScore, posicionYfondoHighScore, ScaleHeight, ScaleWidth);
 		
 		crono.pixelOffset = new Vector2 (posicionXcrono, posicionYcrono);
-		crono.fontSize = largodepantalla/20;
+		crono.fontSize = anchodepantalla/20;
 
 		posicionXfingertap = 0;
-		posicionYfingertap = anchodepantalla/1.3F;
+		posicionYfingertap = altodepantalla/1.3F;
 		fingertap.pixelInset = new Rect (posicionXfingertap, posicionYfingertap, ScaleHeight, ScaleWidth);
 		
 		// Strictly greater, so matching the best score does not rewrite the file.
