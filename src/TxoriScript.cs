@@ -7,7 +7,7 @@ public class TxoriScript : MonoBehaviour {
 	public Vector2 velocidad = new Vector2 (30,30);
 	public int cronometro;
 	int altodepantalla = Screen.height;
-	int anchodepantalla = (int)Screen.width;
+	int anchodepantalla = Screen.width;
 	private int lose;
 	public GUIText crono;
 	public GUIText replay;
@@ -50,7 +50,7 @@ public class TxoriScript : MonoBehaviour {
 	
 	void Start () {
 
-		//lleva start Wrapper con la funciin load Ad es llamada cuando el scripts se activa, y cargar  el anuncio
+		//lleva start Wrapper con la funcion load Ad es llamada cuando el scripts se activa, y cargar  el anuncio
 		StartApp.StartAppWrapper.loadAd ();
 		insertcoin ();
 
@@ -94,7 +94,7 @@ public class TxoriScript : MonoBehaviour {
 		// frame.
 		if (Input.GetKey (KeyCode.A) || Input.touchCount > 0) 
 		{
-			play.text=(string.Empty);
+			play.text=string.Empty;
 			if (lose == 0)
 				Time.timeScale=1;
 			spriteRenderer.sprite= pedos;
