@@ -5,12 +5,12 @@ using UnityEngine;
 /// </summary>
 public class controlcamion : MonoBehaviour {
 	
-	private Transform thisTrnsform;
+	private Transform thisTransform;
 	private float vel = 0.3f;
 	
 	// Use this for initialization
 	void  Start (){
-		thisTrnsform = transform;
+		thisTransform = transform;
 	}
 	
 	// Update is called once per frame
@@ -18,7 +18,7 @@ public class controlcamion : MonoBehaviour {
 		//Move forward
 		if(Input.GetKey(KeyCode.W))
 		{
-			thisTrnsform.Translate(Vector3.forward * vel);
+			thisTransform.Translate(Vector3.forward * vel);
 			animation.Play("walk");
 		}
 		
@@ -32,7 +32,7 @@ public class controlcamion : MonoBehaviour {
 		if(Input.GetKey(KeyCode.R))
 		{
 			// With W also held this moves 1.3 units per frame and run overrides walk.
-			thisTrnsform.Translate(Vector3.forward);
+			thisTransform.Translate(Vector3.forward);
 			animation.Play("run");
 		}
 		
@@ -46,19 +46,19 @@ public class controlcamion : MonoBehaviour {
 		if(Input.GetKey(KeyCode.D))
 		{
 			// vel + 2 gives 2.3 degrees per frame; A turns by the same amount negated.
-			thisTrnsform.Rotate(thisTrnsform.up * (vel + 2));
+			thisTransform.Rotate(thisTransform.up * (vel + 2));
 		}
 		
 		//Turn left
 		if(Input.GetKey(KeyCode.A))
 		{
-			thisTrnsform.Rotate(thisTrnsform.up * (-(vel + 2)));
+			thisTransform.Rotate(thisTransform.up * (-(vel + 2)));
 		}
 		
 		//Move backward
 		if(Input.GetKey(KeyCode.S))
 		{
-			thisTrnsform.Translate(Vector3.back * vel);
+			thisTransform.Translate(Vector3.back * vel);
 		}
 	}
 }

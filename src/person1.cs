@@ -5,19 +5,19 @@ using UnityEngine;
 /// </summary>
 public class person1 : MonoBehaviour {
 
-	private Transform thisTrnsform;
+	private Transform thisTransform;
 	private float vel = 0.3f;
 	
 	// Use this for initialization
 	void  Start (){
-		thisTrnsform = transform;
+		thisTransform = transform;
 	}
 	
 	// Update is called once per frame
 	void  Update (){
 		if(Input.GetKey(KeyCode.W))
 		{
-			thisTrnsform.Translate(Vector3.forward * vel);
+			thisTransform.Translate(Vector3.forward * vel);
 			animation.Play("walk");
 		}		
 		if(Input.GetKeyUp(KeyCode.W))
@@ -27,7 +27,7 @@ public class person1 : MonoBehaviour {
 		if(Input.GetKey(KeyCode.R))
 		{
 			// Holding W and R together moves 1.3 units per frame, and run, played last, wins.
-			thisTrnsform.Translate(Vector3.forward);
+			thisTransform.Translate(Vector3.forward);
 			animation.Play("run");
 		}		
 		if(Input.GetKeyUp(KeyCode.R))
@@ -37,15 +37,15 @@ public class person1 : MonoBehaviour {
 		if(Input.GetKey(KeyCode.D))
 		{
 			// Turns 2.3 degrees per frame, from vel + 2.
-			thisTrnsform.Rotate(thisTrnsform.up * (vel + 2));
+			thisTransform.Rotate(thisTransform.up * (vel + 2));
 		}		
 		if(Input.GetKey(KeyCode.A))
 		{
-			thisTrnsform.Rotate(thisTrnsform.up * (-(vel + 2)));
+			thisTransform.Rotate(thisTransform.up * (-(vel + 2)));
 		}		
 		if(Input.GetKey(KeyCode.S))
 		{
-			thisTrnsform.Translate(Vector3.back * vel);
+			thisTransform.Translate(Vector3.back * vel);
 		}		
 		if(Input.GetKeyUp(KeyCode.Space))
 		{
